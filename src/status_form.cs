@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Security.Permissions;
 using System.Windows.Forms;
 using LBSoft.IndustrialCtrls.Meters;
-using LBSoft.IndustrialCtrls.Knobs;
 using System.Linq;
 
 namespace AlroTec
