@@ -27,6 +27,8 @@ namespace AlroTec
 
         private int FAMILY_ID;
 
+        // The controls are created in InitializeComponent and stored in these fields by name.
+#pragma warning disable 0169, 0649
         private IContainer components;
         private TabControl tpADVSettings;
         private TabPage tpUT1;
@@ -285,6 +287,166 @@ namespace AlroTec
         private FlowLayoutPanel flpInputs;
         private Panel panel11;
         private Label lblInputs;
+#pragma warning restore 0169, 0649
+
+        /// <summary>
+        /// Builds the tabs in loops. Every control gets its field's name, so the Controls.Find
+        /// lookups in this form reach it, and place() also stores it in that field.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AdvanceSettingsForm));
+            this.imlBT = new ImageList(this.components);
+            this.imlBT.ImageStream = ((ImageListStreamer)(resources.GetObject("imlBT.ImageStream")));
+            this.imlBT.TransparentColor = Color.Transparent;
+            this.imlBT.Images.SetKeyName(0, "BT_inactive.png");
+            this.imlBT.Images.SetKeyName(1, "BT_active.png");
+
+            string[] addCurrentItems = { "+10 %", "+20 %", "+30 %", "+40 %", "+50 %" };
+            string[] allowedTimeItems = { "1 s", "2 s", "5 s", "10 s", "30 s", "60 s" };
+            string[] actionItems = { "NA", "På/Av", "Läge 2" };
+            EventHandler[] slowFuseHandlers = { cbSlowFuse1_CheckedChanged, cbSlowFuse2_CheckedChanged, cbSlowFuse3_CheckedChanged, cbSlowFuse4_CheckedChanged,
+                                                cbSlowFuse5_CheckedChanged, cbSlowFuse6_CheckedChanged, cbSlowFuse7_CheckedChanged, cbSlowFuse8_CheckedChanged };
+
+            this.SuspendLayout();
+            place(this, new TabControl(), "tpADVSettings").Dock = DockStyle.Fill;
+
+            for (int n = 1; n <= 8; n++)
+            {
+                FlowLayoutPanel flp = place(place(tpADVSettings, new TabPage("UT-" + n), "tpUT" + n), new FlowLayoutPanel(), "flpUT" + n);
+                flp.Dock = DockStyle.Fill;
+                flp.FlowDirection = FlowDirection.TopDown;
+                flp.AutoScroll = true;
+                Label head = place(flp, new Label(), n <= 5 ? "label" + (3 * n + 1) : "lblUt" + n);
+                head.Text = "UT - " + n;
+                head.Font = new Font(Font, FontStyle.Bold);
+                head.AutoSize = true;
+
+                GroupBox grpSF = group(flp, "grpSF" + n, "Långsam säkring:", 110);
+                CheckBox cb = place(grpSF, new CheckBox(), "cbSlowFuse" + n);
+                cb.Text = "Aktiv";
+                cb.Location = new Point(10, 22);
+                cb.CheckedChanged += slowFuseHandlers[n - 1];
+                label(grpSF, "Extra ström:", 10, 52);
+                combo(grpSF, "cmbAddCurrent" + n, addCurrentItems, 130, 48).SelectedIndexChanged += setting_Changed;
+                label(grpSF, "Tillåten tid:", 10, 82);
+                combo(grpSF, "cmbAllowedTime" + n, allowedTimeItems, 130, 78).SelectedIndexChanged += setting_Changed;
+
+                GroupBox grpHC = group(flp, "grpHCinputs" + n, "Handkontroll, knappar:", 58);
+                GroupBox grpBT = group(flp, "grpBTinputs" + n, "Bluetooth, knappar:", 58);
+                for (int j = 1; j <= 3; j++)
+                {
+                    combo(grpHC, "cmbUT" + n + "HC0" + j, new[] { "NA" }, 10 + 95 * (j - 1), 22).SelectedIndexChanged += setting_Changed;
+                    combo(grpBT, "cmbUT" + n + "BT" + j, new[] { "NA" }, 10 + 95 * (j - 1), 22).SelectedIndexChanged += setting_Changed;
+                }
+
+                TableLayoutPanel tblLED = table(group(flp, "grpLEDUT" + n, "LED-färger:", 90), "tblLEDUT" + n, 2);
+                tblLED.Dock = DockStyle.Fill;
+                tblLED.Controls.Add(new Label { Text = "Färg 1:", AutoSize = true }, 0, 0);
+                tblLED.Controls.Add(new Label { Text = "Färg 2:", AutoSize = true }, 0, 1);
+                tblLED.ControlAdded += colorPicker_ControlAdded;
+            }
+
+            place(tpADVSettings, new TabPage("Bluetooth"), "tpBluetooth");
+            place(tpBluetooth, new FlowLayoutPanel(), "flpBT").Dock = DockStyle.Fill;
+            flpBT.FlowDirection = FlowDirection.TopDown;
+            flpBT.AutoScroll = true;
+            place(group(flpBT, "grpBTName", "Namn:", 55), new TextBox(), "tbBTName").MaxLength = 8;
+            place(group(flpBT, "grpBTPin", "PIN-kod:", 55), new TextBox(), "tbBTPin").MaxLength = 4;
+            place(group(flpBT, "grpBTMac", "MAC-adress:", 55), new Label(), "lblBTMac").AutoSize = true;
+            tbBTName.TextChanged += setting_Changed;
+            tbBTPin.TextChanged += setting_Changed;
+            foreach (Control c in new Control[] { tbBTName, tbBTPin, lblBTMac })
+                c.Location = new Point(10, 22);
+            TableLayoutPanel tblBT = table(flpBT, "tblBTbuttons", 8);
+            for (int i = 1; i <= 8; i++)
+            {
+                tblBT.SetCellPosition(place(tblBT, new Label { Text = "Knapp " + i, AutoSize = true }, "lblBT" + i), new TableLayoutPanelCellPosition(0, i - 1));
+                ComboBox cmb = combo(tblBT, "cmbBT" + i, actionItems, 0, 0);
+                tblBT.SetCellPosition(cmb, new TableLayoutPanelCellPosition(1, i - 1));
+                cmb.SelectedIndexChanged += update_bluetooth_active_buttons;
+                PictureBox pb = place(tblBT, new PictureBox(), "pbBT" + i);
+                pb.Size = new Size(16, 16);
+                tblBT.SetCellPosition(pb, new TableLayoutPanelCellPosition(2, i - 1));
+            }
+
+            place(tpADVSettings, new TabPage("Handkontroll"), "tpHandControl");
+            place(tpHandControl, new FlowLayoutPanel(), "flowLayoutPanel2").Dock = DockStyle.Fill;
+            flowLayoutPanel2.FlowDirection = FlowDirection.TopDown;
+            flowLayoutPanel2.AutoScroll = true;
+            place(flowLayoutPanel2, new Label { Text = "Handkontroll (CAN), knappar och färger:", AutoSize = true }, "lblHandControlHead");
+            TableLayoutPanel tblHC = table(flowLayoutPanel2, "tblHCSettings", 15);
+            tblHC.ControlAdded += colorPicker_ControlAdded;
+            for (int k = 1; k <= 15; k++)
+            {
+                tblHC.SetCellPosition(place(tblHC, new Label { Text = "Knapp " + k, AutoSize = true }, "lblKey" + k), new TableLayoutPanelCellPosition(0, k - 1));
+                ComboBox cmb = combo(tblHC, "cmbHC_Act" + k, actionItems, 0, 0);
+                tblHC.SetCellPosition(cmb, new TableLayoutPanelCellPosition(1, k - 1));
+                cmb.SelectedIndexChanged += update_handcontroller_active_buttons;
+            }
+
+            place(tpADVSettings, new TabPage("Ingångar"), "tpInputs");
+            place(tpInputs, new FlowLayoutPanel(), "flpInputs").Dock = DockStyle.Fill;
+            place(flpInputs, new Label { Text = "Ingångar", AutoSize = true }, "lblInputs");
+
+            this.AutoScaleDimensions = new SizeF(7F, 16F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(640, 520);
+            this.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.Name = "AdvanceSettingsForm";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.Text = "Avancerade inställningar";
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Names the control, adds it to the parent and stores it in the field of that name.
+        /// </summary>
+        T place<T>(Control parent, T control, string name) where T : Control
+        {
+            control.Name = name;
+            parent.Controls.Add(control);
+            System.Reflection.FieldInfo field = GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (field != null && field.FieldType.IsInstanceOfType(control))
+                field.SetValue(this, control);
+            return control;
+        }
+
+        GroupBox group(Control parent, string name, string text, int height)
+        {
+            GroupBox grp = place(parent, new GroupBox(), name);
+            grp.Text = text;
+            grp.Size = new Size(300, height);
+            return grp;
+        }
+
+        ComboBox combo(Control parent, string name, string[] items, int x, int y)
+        {
+            ComboBox cmb = place(parent, new ComboBox(), name);
+            cmb.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmb.Location = new Point(x, y);
+            cmb.Size = new Size(90, 24);
+            cmb.Items.AddRange(items);
+            return cmb;
+        }
+
+        void label(Control parent, string text, int x, int y)
+        {
+            parent.Controls.Add(new Label { Text = text, Location = new Point(x, y), AutoSize = true });
+        }
+
+        TableLayoutPanel table(Control parent, string name, int rows)
+        {
+            TableLayoutPanel tbl = place(parent, new TableLayoutPanel(), name);
+            tbl.AutoSize = true;
+            tbl.ColumnCount = 3;
+            tbl.RowCount = rows;
+            for (int i = 0; i < rows; i++)
+                tbl.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            return tbl;
+        }
 
         public AdvanceSettingsForm()
         {
@@ -716,6 +878,90 @@ namespace AlroTec
                 updateFuseData();
             }
         }
+        public byte[] extOutputsData
+        {
+            get
+            {
+                // Per output n (0 to 7): bytes n * 8 + 0 to 2 hold the hand-control key numbers
+                // (1 to 15), n * 8 + 3 to 5 the Bluetooth button numbers (1 to 8), with 0 for NA,
+                // and n * 8 + 6 and 7 the two LED colour indexes.
+                byte[] data = new byte[64];
+
+                for (int i = 0; i <= 7; i++)
+                {
+                    for (int j = 0; j < 3; j++)
+                    {
+                        ComboBox CB = this.Controls.Find("cmbUT" + (i + 1) + "HC0" + (j + 1), true).OfType<ComboBox>().FirstOrDefault();
+                        if (CB != null && CB.SelectedIndex > 0)
+                            extOutputs[i, j] = hc_real_index_order[CB.SelectedIndex];
+                        else
+                            extOutputs[i, j] = 0;
+
+                        CB = this.Controls.Find("cmbUT" + (i + 1) + "BT" + (j + 1), true).OfType<ComboBox>().FirstOrDefault();
+                        if (CB != null)
+                            extOutputs[i, j + 3] = bt_button_number(CB.SelectedItem);
+                        else
+                            extOutputs[i, j + 3] = 0;
+                    }
+
+                    for (int j = 0; j < 2; j++)
+                    {
+                        if (cmbEL_Colors[i, j] != null)
+                            extOutputs[i, j + 6] = (byte)cmbEL_Colors[i, j].SelectedIndex;
+                    }
+
+                    for (int j = 0; j < 8; j++)
+                    {
+                        data[i * 8 + j] = extOutputs[i, j];
+                    }
+                }
+                return data;
+            }
+            set
+            {
+                // Set after HC_Data and BT_Button_Data, so the lists already hold the active keys
+                // and buttons. A key or button that is not active selects NA.
+                for (int i = 0; i <= 7; i++)
+                {
+                    for (int j = 0; j < 8; j++)
+                    {
+                        extOutputs[i, j] = value[i * 8 + j];
+                    }
+
+                    for (int j = 0; j < 3; j++)
+                    {
+                        ComboBox CB = this.Controls.Find("cmbUT" + (i + 1) + "HC0" + (j + 1), true).OfType<ComboBox>().FirstOrDefault();
+                        if (CB != null)
+                        {
+                            CB.SelectedIndex = 0;
+                            for (int k = 1; k < CB.Items.Count; k++)
+                            {
+                                if (extOutputs[i, j] != 0 && hc_real_index_order[k] == extOutputs[i, j])
+                                    CB.SelectedIndex = k;
+                            }
+                        }
+
+                        CB = this.Controls.Find("cmbUT" + (i + 1) + "BT" + (j + 1), true).OfType<ComboBox>().FirstOrDefault();
+                        if (CB != null)
+                        {
+                            CB.SelectedIndex = 0;
+                            for (int k = 1; k < CB.Items.Count; k++)
+                            {
+                                if (extOutputs[i, j + 3] != 0 && bt_button_number(CB.Items[k]) == extOutputs[i, j + 3])
+                                    CB.SelectedIndex = k;
+                            }
+                        }
+                    }
+
+                    // A colour index beyond the list keeps the current colour.
+                    for (int j = 0; j < 2; j++)
+                    {
+                        if (cmbEL_Colors[i, j] != null && extOutputs[i, j + 6] < cmbEL_Colors[i, j].Items.Count)
+                            cmbEL_Colors[i, j].SelectedIndex = extOutputs[i, j + 6];
+                    }
+                }
+            }
+        }
         public int licenceInfo
         {
             get
@@ -804,6 +1050,349 @@ namespace AlroTec
                 cmbAllowedTime3.Enabled = false;
                 slowFuseData[2] = 0;
             }
+        }
+        private void cbSlowFuse4_CheckedChanged(object sender, EventArgs e)
+        {
+            if (myParent != null)
+            {
+                myParent.settingsHaveChanged();
+            }
+            if (cbSlowFuse4.Checked)
+            {
+                cmbAddCurrent4.Enabled = true;
+                cmbAllowedTime4.Enabled = true;
+
+                slowFuseData[3] = 1;
+            }
+            else
+            {
+                cmbAddCurrent4.Enabled = false;
+                cmbAllowedTime4.Enabled = false;
+                slowFuseData[3] = 0;
+            }
+        }
+        private void cbSlowFuse5_CheckedChanged(object sender, EventArgs e)
+        {
+            if (myParent != null)
+            {
+                myParent.settingsHaveChanged();
+            }
+            if (cbSlowFuse5.Checked)
+            {
+                cmbAddCurrent5.Enabled = true;
+                cmbAllowedTime5.Enabled = true;
+
+                slowFuseData[4] = 1;
+            }
+            else
+            {
+                cmbAddCurrent5.Enabled = false;
+                cmbAllowedTime5.Enabled = false;
+                slowFuseData[4] = 0;
+            }
+        }
+        private void cbSlowFuse6_CheckedChanged(object sender, EventArgs e)
+        {
+            if (myParent != null)
+            {
+                myParent.settingsHaveChanged();
+            }
+            if (cbSlowFuse6.Checked)
+            {
+                cmbAddCurrent6.Enabled = true;
+                cmbAllowedTime6.Enabled = true;
+
+                slowFuseData[5] = 1;
+            }
+            else
+            {
+                cmbAddCurrent6.Enabled = false;
+                cmbAllowedTime6.Enabled = false;
+                slowFuseData[5] = 0;
+            }
+        }
+        private void cbSlowFuse7_CheckedChanged(object sender, EventArgs e)
+        {
+            if (myParent != null)
+            {
+                myParent.settingsHaveChanged();
+            }
+            if (cbSlowFuse7.Checked)
+            {
+                cmbAddCurrent7.Enabled = true;
+                cmbAllowedTime7.Enabled = true;
+
+                slowFuseData[6] = 1;
+            }
+            else
+            {
+                cmbAddCurrent7.Enabled = false;
+                cmbAllowedTime7.Enabled = false;
+                slowFuseData[6] = 0;
+            }
+        }
+        private void cbSlowFuse8_CheckedChanged(object sender, EventArgs e)
+        {
+            if (myParent != null)
+            {
+                myParent.settingsHaveChanged();
+            }
+            if (cbSlowFuse8.Checked)
+            {
+                cmbAddCurrent8.Enabled = true;
+                cmbAllowedTime8.Enabled = true;
+
+                slowFuseData[7] = 1;
+            }
+            else
+            {
+                cmbAddCurrent8.Enabled = false;
+                cmbAllowedTime8.Enabled = false;
+                slowFuseData[7] = 0;
+            }
+        }
+        void updateFuseData()
+        {
+            // Bytes 0 to 7 are the on/off flags of outputs 1 to 8, bytes 8 to 15 the extra current
+            // indexes and bytes 16 to 23 the allowed time indexes. An index beyond the list keeps
+            // the current choice.
+            for (int i = 1; i <= 8; i++)
+            {
+                CheckBox CHB = this.Controls.Find("cbSlowFuse" + i, true).OfType<CheckBox>().FirstOrDefault();
+                ComboBox CB_Current = this.Controls.Find("cmbAddCurrent" + i, true).OfType<ComboBox>().FirstOrDefault();
+                ComboBox CB_Time = this.Controls.Find("cmbAllowedTime" + i, true).OfType<ComboBox>().FirstOrDefault();
+
+                if (CB_Current != null && slowFuseData[i + 7] < CB_Current.Items.Count)
+                    CB_Current.SelectedIndex = slowFuseData[i + 7];
+
+                if (CB_Time != null && slowFuseData[i + 15] < CB_Time.Items.Count)
+                    CB_Time.SelectedIndex = slowFuseData[i + 15];
+
+                if (CHB != null)
+                {
+                    CHB.Checked = slowFuseData[i - 1] != 0;
+
+                    // The CheckedChanged handler only runs when the tick changes, so the boxes
+                    // are set here as well.
+                    if (CB_Current != null)
+                        CB_Current.Enabled = CHB.Checked;
+                    if (CB_Time != null)
+                        CB_Time.Enabled = CHB.Checked;
+                }
+            }
+        }
+        void getFuseData()
+        {
+            for (int i = 1; i <= 8; i++)
+            {
+                CheckBox CHB = this.Controls.Find("cbSlowFuse" + i, true).OfType<CheckBox>().FirstOrDefault();
+                ComboBox CB_Current = this.Controls.Find("cmbAddCurrent" + i, true).OfType<ComboBox>().FirstOrDefault();
+                ComboBox CB_Time = this.Controls.Find("cmbAllowedTime" + i, true).OfType<ComboBox>().FirstOrDefault();
+
+                if (CHB != null)
+                    slowFuseData[i - 1] = (byte)(CHB.Checked ? 1 : 0);
+
+                if (CB_Current != null)
+                    slowFuseData[i + 7] = (byte)CB_Current.SelectedIndex;
+
+                if (CB_Time != null)
+                    slowFuseData[i + 15] = (byte)CB_Time.SelectedIndex;
+            }
+        }
+        void handcontroller_initial_comboboxes_status()
+        {
+            // Every output's key boxes start with only NA, and no key is in use.
+            for (int i = 0; i < 16; i++)
+            {
+                hc_real_index_order[i] = 0;
+            }
+
+            for (int i = 1; i <= 8; i++)
+            {
+                for (int j = 1; j <= 3; j++)
+                {
+                    ComboBox CB = this.Controls.Find("cmbUT" + i + "HC0" + j, true).OfType<ComboBox>().FirstOrDefault();
+                    if (CB != null)
+                    {
+                        CB.Items.Clear();
+                        CB.Items.Add("NA");
+                        CB.SelectedIndex = 0;
+                    }
+                    hc_linked_outputs[i - 1, j - 1] = 0;
+                }
+            }
+
+            for (int k = 1; k <= 15; k++)
+            {
+                ComboBox CB = this.Controls.Find("cmbHC_Act" + k, true).OfType<ComboBox>().FirstOrDefault();
+                if (CB != null)
+                    CB.SelectedIndex = 0;
+            }
+        }
+        void update_handcontroller_active_buttons(object sender, EventArgs e)
+        {
+            // Remember the key chosen in each output's boxes, through the list order in use so far.
+            for (int i = 1; i <= 8; i++)
+            {
+                for (int j = 1; j <= 3; j++)
+                {
+                    ComboBox CB = this.Controls.Find("cmbUT" + i + "HC0" + j, true).OfType<ComboBox>().FirstOrDefault();
+                    if (CB != null && CB.SelectedIndex > 0)
+                        hc_linked_outputs[i - 1, j - 1] = hc_real_index_order[CB.SelectedIndex];
+                    else
+                        hc_linked_outputs[i - 1, j - 1] = 0;
+                }
+            }
+
+            // Key k is active when its action is above 0 (NA). Its label and colour picker follow
+            // that, and the active keys make up the new list order.
+            int count = 1;
+            hc_real_index_order[0] = 0;
+            for (int k = 1; k <= 15; k++)
+            {
+                ComboBox CB = this.Controls.Find("cmbHC_Act" + k, true).OfType<ComboBox>().FirstOrDefault();
+                bool active = CB != null && CB.SelectedIndex > 0;
+
+                Label LB = this.Controls.Find("lblKey" + k, true).OfType<Label>().FirstOrDefault();
+                if (LB != null)
+                    LB.Enabled = active;
+
+                if (cmbHC_Colors[k - 1] != null)
+                    cmbHC_Colors[k - 1].Enabled = active;
+
+                if (active)
+                {
+                    hc_real_index_order[count] = (byte)k;
+                    count++;
+                }
+            }
+            for (int i = count; i < 16; i++)
+            {
+                hc_real_index_order[i] = 0;
+            }
+
+            // Each output's boxes list NA plus the active keys. A chosen key that is still active
+            // stays selected, otherwise NA is selected.
+            for (int i = 1; i <= 8; i++)
+            {
+                for (int j = 1; j <= 3; j++)
+                {
+                    ComboBox CB = this.Controls.Find("cmbUT" + i + "HC0" + j, true).OfType<ComboBox>().FirstOrDefault();
+                    if (CB == null)
+                        continue;
+
+                    CB.Items.Clear();
+                    CB.Items.Add("NA");
+                    for (int k = 1; k < count; k++)
+                    {
+                        CB.Items.Add("Knapp " + hc_real_index_order[k]);
+                    }
+
+                    CB.SelectedIndex = 0;
+                    for (int k = 1; k < count; k++)
+                    {
+                        if (hc_linked_outputs[i - 1, j - 1] != 0 && hc_real_index_order[k] == hc_linked_outputs[i - 1, j - 1])
+                            CB.SelectedIndex = k;
+                    }
+                }
+            }
+
+            if (myParent != null)
+            {
+                myParent.settingsHaveChanged();
+            }
+        }
+        void update_bluetooth_active_buttons(object sender, EventArgs e)
+        {
+            // The button chosen in each output's boxes is taken from the item text, because the
+            // BT_Button_Data getter also writes into bt_real_index_order.
+            byte[,] bt_linked_outputs = new byte[8, 3];
+            for (int i = 1; i <= 8; i++)
+            {
+                for (int j = 1; j <= 3; j++)
+                {
+                    ComboBox CB = this.Controls.Find("cmbUT" + i + "BT" + j, true).OfType<ComboBox>().FirstOrDefault();
+                    if (CB != null)
+                        bt_linked_outputs[i - 1, j - 1] = bt_button_number(CB.SelectedItem);
+                }
+            }
+
+            // Button i is active when its action is above 0 (NA); its picture shows that.
+            int count = 1;
+            bt_real_index_order[0] = 0;
+            for (int i = 1; i <= 8; i++)
+            {
+                ComboBox CB = this.Controls.Find("cmbBT" + i, true).OfType<ComboBox>().FirstOrDefault();
+                bool active = CB != null && CB.SelectedIndex > 0;
+
+                PictureBox PB = this.Controls.Find("pbBT" + i, true).OfType<PictureBox>().FirstOrDefault();
+                if (PB != null)
+                    PB.Image = imlBT.Images[active ? 1 : 0];
+
+                if (active)
+                {
+                    bt_real_index_order[count] = (byte)i;
+                    count++;
+                }
+            }
+            for (int i = count; i < 9; i++)
+            {
+                bt_real_index_order[i] = 0;
+            }
+
+            // Each output's boxes list NA plus the active buttons, keeping a chosen button that is
+            // still active.
+            for (int i = 1; i <= 8; i++)
+            {
+                for (int j = 1; j <= 3; j++)
+                {
+                    ComboBox CB = this.Controls.Find("cmbUT" + i + "BT" + j, true).OfType<ComboBox>().FirstOrDefault();
+                    if (CB == null)
+                        continue;
+
+                    CB.Items.Clear();
+                    CB.Items.Add("NA");
+                    for (int k = 1; k < count; k++)
+                    {
+                        CB.Items.Add("Knapp " + bt_real_index_order[k]);
+                    }
+
+                    CB.SelectedIndex = 0;
+                    for (int k = 1; k < count; k++)
+                    {
+                        if (bt_linked_outputs[i - 1, j - 1] != 0 && bt_real_index_order[k] == bt_linked_outputs[i - 1, j - 1])
+                            CB.SelectedIndex = k;
+                    }
+                }
+            }
+
+            if (myParent != null)
+            {
+                myParent.settingsHaveChanged();
+            }
+        }
+        // The button number of a Bluetooth list item ("Knapp 3" gives 3); NA or none gives 0.
+        byte bt_button_number(object item)
+        {
+            if (item == null || item.ToString() == "NA")
+                return 0;
+
+            return byte.Parse(item.ToString().Substring("Knapp ".Length));
+        }
+        private void setting_Changed(object sender, EventArgs e)
+        {
+            if (myParent != null)
+            {
+                myParent.settingsHaveChanged();
+            }
+        }
+        // The constructor adds the colour pickers to these tables, so their changes are reported
+        // from here.
+        private void colorPicker_ControlAdded(object sender, ControlEventArgs e)
+        {
+            ColorPicker CP = e.Control as ColorPicker;
+            if (CP != null)
+                CP.SelectedIndexChanged += new System.EventHandler(this.setting_Changed);
         }
 
     }

@@ -21,6 +21,7 @@ namespace AlroTec
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.writeToUnitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.testModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.advancedSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.registrationFormToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pollTimer = new System.Windows.Forms.Timer(this.components);
@@ -32,6 +33,7 @@ namespace AlroTec
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.writeToUnitToolStripMenuItem,
             this.testModeToolStripMenuItem,
+            this.advancedSettingsToolStripMenuItem,
             this.registrationFormToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -51,6 +53,12 @@ namespace AlroTec
             this.testModeToolStripMenuItem.Name = "testModeToolStripMenuItem";
             this.testModeToolStripMenuItem.Text = "Testläge";
             this.testModeToolStripMenuItem.CheckedChanged += new System.EventHandler(this.testModeToolStripMenuItem_CheckedChanged);
+            // 
+            // advancedSettingsToolStripMenuItem
+            // 
+            this.advancedSettingsToolStripMenuItem.Name = "advancedSettingsToolStripMenuItem";
+            this.advancedSettingsToolStripMenuItem.Text = "Avancerade inställningar";
+            this.advancedSettingsToolStripMenuItem.Click += new System.EventHandler(this.advancedSettingsToolStripMenuItem_Click);
             // 
             // registrationFormToolStripMenuItem
             // 
@@ -94,6 +102,7 @@ namespace AlroTec
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem writeToUnitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem testModeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem advancedSettingsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem registrationFormToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.Timer pollTimer;

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -38,7 +39,9 @@ namespace AlroTec
         const byte REPORT_SIZE = 64, BLOCK_SIZE = 62, REPLY_OK = 0xF0;
         const byte CMD_STATUS = 0x01, CMD_READ_BLOCK = 0x02, CMD_WRITE_BLOCK = 0x03, CMD_SWITCH = 0x04, CMD_REGISTER = 0x05;
         // Blocks 1..8 hold outputs 1..8.
-        const byte BLOCK_UNIT = 9, BLOCK_UNIT_ID = 10;
+        const byte BLOCK_UNIT = 9, BLOCK_UNIT_ID = 10, BLOCK_FUSE = 11, BLOCK_HC = 12, BLOCK_BT = 13, BLOCK_BT_BUTTONS = 14;
+        // The per-output links and LED colours (64 bytes) take two blocks.
+        const byte BLOCK_LINKS = 15, LINKS_HALF = 32;
         const int UNIT_ID_SIZE = 30;
         #endregion
 
@@ -47,6 +50,7 @@ namespace AlroTec
 
         output[] outputs = new output[8];
         status_form statusForm;
+        AdvanceSettingsForm advSettings;
         int licenceLevel;
         int pipeOut, pipeIn;
         bool unitFound;
@@ -169,6 +173,8 @@ namespace AlroTec
             foreach (output o in outputs)
                 o.licenseType = level;
             statusForm.licenseType = level;
+            if (advSettings != null)
+                advSettings.licenceInfo = level;
         }
 
         private void pollTimer_Tick(object sender, EventArgs e)
@@ -357,8 +363,61 @@ namespace AlroTec
                 written &= writeBlock((byte)(i + 1), data);
             }
             written &= writeUnitSettings(statusForm.voltageProtectionMin, statusForm.voltageProtectionMax);
+            if (advSettings != null)
+            {
+                written &= writeBlock(BLOCK_FUSE, advSettings.FuseData);
+                written &= writeBlock(BLOCK_HC, advSettings.HC_Data);
+                if (onBoardBT)
+                    written &= writeBlock(BLOCK_BT, advSettings.BTData);
+                written &= writeBlock(BLOCK_BT_BUTTONS, advSettings.BT_Button_Data);
+                byte[] links = advSettings.extOutputsData;
+                written &= writeBlock(BLOCK_LINKS, links.Take(LINKS_HALF).ToArray());
+                written &= writeBlock(BLOCK_LINKS + 1, links.Skip(LINKS_HALF).ToArray());
+            }
             if (written)
                 IgnoreTheChanges();
+        }
+
+        /// <summary>
+        /// Opens the advanced settings, created once with the settings the unit has stored.
+        /// </summary>
+        private void advancedSettingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (advSettings == null)
+            {
+                advSettings = new AdvanceSettingsForm();
+                advSettings.Setup(this);
+                advSettings.FamilyID = (byte)hwFamily;
+                advSettings.licenceInfo = licenceLevel;
+                byte[] fuse = readBlock(BLOCK_FUSE);
+                if (fuse != null)
+                    advSettings.FuseData = fuse;
+                byte[] hc = readBlock(BLOCK_HC);
+                if (hc != null)
+                    advSettings.HC_Data = hc;
+                byte[] bt = transfer(CMD_READ_BLOCK, BLOCK_BT);
+                if (bt != null)
+                    advSettings.BTData = bt;
+                byte[] buttons = transfer(CMD_READ_BLOCK, BLOCK_BT_BUTTONS);
+                if (buttons != null && buttons[1] == REPLY_OK)
+                    advSettings.BT_Button_Data = buttons;
+                // After HC_Data and BT_Button_Data, which make the linked keys and buttons active.
+                byte[] links = readBlock(BLOCK_LINKS), links2 = readBlock(BLOCK_LINKS + 1);
+                if (links != null && links2 != null)
+                    advSettings.extOutputsData = links.Take(LINKS_HALF).Concat(links2.Take(LINKS_HALF)).ToArray();
+                IgnoreTheChanges();
+                // Closing only hides the window, so its settings are still written.
+                advSettings.FormClosing += delegate (object s, FormClosingEventArgs c)
+                {
+                    if (c.CloseReason == CloseReason.UserClosing)
+                    {
+                        c.Cancel = true;
+                        advSettings.Hide();
+                    }
+                };
+            }
+            advSettings.Show(this);
+            advSettings.Activate();
         }
 
         private void testModeToolStripMenuItem_CheckedChanged(object sender, EventArgs e)

@@ -19,6 +19,12 @@ namespace AlroTec.Tests
     {
         public readonly Form1 Main;
 
+        /// <summary>
+        /// Output 1's fuse, function and first input at the first start in this test run, while
+        /// the unit had stored nothing yet.
+        /// </summary>
+        public static int[] FreshOutput1;
+
         public Unit(string family = null)
         {
             Environment.SetEnvironmentVariable("AHID_FAMILY", family);
@@ -27,6 +33,8 @@ namespace AlroTec.Tests
             Main = new Form1();
             Main.Show();
             Pump();
+            if (FreshOutput1 == null)
+                FreshOutput1 = new[] { Output(1).fuse_size, Combo(Output(1), "cmb_Function").SelectedIndex, Output(1).exInputs[0] };
         }
 
         public output Output(int id)
@@ -42,6 +50,11 @@ namespace AlroTec.Tests
         public static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
+        }
+
+        public static ComboBox Combo(Form form, string name)
+        {
+            return Find<ComboBox>(form, name);
         }
 
         /// <summary>Sets the licence level on every window, as the unit would.</summary>
