@@ -586,6 +586,9 @@ namespace AlroTec
             invExInputs[0] = cb_Inv1.Checked;
             invExInputs[1] = cb_Inv2.Checked;
             invExInputs[2] = cb_Inv3.Checked;
+            this.settings_changed = true;
+            if (myParent != null)
+                myParent.settingsHaveChanged();
         }
 
         private void cmb_exInput2_SelectedIndexChanged(object sender, EventArgs e)
@@ -628,6 +631,8 @@ namespace AlroTec
             // 120 + 5 = 3725.
             timers[0] = (uint)(((uint)nudHr1.Value) * 3600) + (uint)(((uint)nudMin1.Value) * 60) + (uint)(nudSec1.Value);
             timers[1] = (uint)(((uint)nudHr2.Value) * 3600) + (uint)(((uint)nudMin2.Value) * 60) + (uint)(nudSec2.Value);
+            if (myParent != null)
+                myParent.settingsHaveChanged();
         }
 
         private void setFlashingTimer_Event(object sender, EventArgs e)
@@ -636,6 +641,8 @@ namespace AlroTec
             // 2625 ms.
             timers[0] = (uint)((uint)(nudPT1.Value * 1000) + (uint)(cmbMSec1.SelectedIndex * 125));
             timers[1] = (uint)((uint)(nudPT2.Value * 1000) + (uint)(cmbMSec2.SelectedIndex * 125));
+            if (myParent != null)
+                myParent.settingsHaveChanged();
         }
 
         #region Window event handling

@@ -9,8 +9,6 @@ namespace AlroTec.Tests
 {
     public class StatusTests
     {
-        static readonly Color On = Color.FromArgb(0, 255, 0), Off = Color.FromArgb(192, 192, 192);
-
         static double Meter(Form form, string name)
         {
             return Unit.Find<LBDigitalMeter>(form, name).Value;
@@ -28,12 +26,12 @@ namespace AlroTec.Tests
                 Unit.Find<Button>(unit.Output(2), "btn_switch").PerformClick();
                 unit.Poll();
 
-                Assert.Equal(On, Unit.Led(Unit.Find<PictureBox>(unit.Status, "dipLed1")));
-                Assert.Equal(Off, Unit.Led(Unit.Find<PictureBox>(unit.Status, "dipLed2")));
-                Assert.Equal(On, Unit.Led(Unit.Find<PictureBox>(unit.Status, "dipLed6")));
-                Assert.Equal(On, Unit.Led(Unit.Find<PictureBox>(unit.Status, "exIn_led0")));
-                Assert.Equal(Off, Unit.Led(Unit.Find<PictureBox>(unit.Status, "exIn_led1")));
-                Assert.Equal(On, Unit.Led(Unit.Find<PictureBox>(unit.Status, "exIn_led7")));
+                Assert.Equal(Unit.Lit, Unit.Led(Unit.Find<PictureBox>(unit.Status, "dipLed1")));
+                Assert.Equal(Unit.Unlit, Unit.Led(Unit.Find<PictureBox>(unit.Status, "dipLed2")));
+                Assert.Equal(Unit.Lit, Unit.Led(Unit.Find<PictureBox>(unit.Status, "dipLed6")));
+                Assert.Equal(Unit.Lit, Unit.Led(Unit.Find<PictureBox>(unit.Status, "exIn_led0")));
+                Assert.Equal(Unit.Unlit, Unit.Led(Unit.Find<PictureBox>(unit.Status, "exIn_led1")));
+                Assert.Equal(Unit.Lit, Unit.Led(Unit.Find<PictureBox>(unit.Status, "exIn_led7")));
                 Assert.Equal(12.4, Meter(unit.Status, "voltageGauge"), 3);
                 Assert.Equal(30, Meter(unit.Status, "temperatureGauge"));
                 Assert.Equal("1.00 (stand-in)", unit.Status.firmware);
@@ -44,7 +42,7 @@ namespace AlroTec.Tests
                 unit.Click("Testläge");         // Switches both off again.
                 SetEnvironmentVariable("AHID_INPUTS", "0");
                 unit.Poll();
-                Assert.Equal(Off, Unit.Led(Unit.Find<PictureBox>(unit.Status, "exIn_led0")));
+                Assert.Equal(Unit.Unlit, Unit.Led(Unit.Find<PictureBox>(unit.Status, "exIn_led0")));
                 Assert.Equal(0, Meter(unit.Status, "currentGauge"));
             }
         }
@@ -56,8 +54,8 @@ namespace AlroTec.Tests
             {
                 SetEnvironmentVariable("AHID_INPUTS", "0xFF");
                 unit.Poll();
-                Assert.Equal(On, Unit.Led(Unit.Find<PictureBox>(unit.Status, "exIn_led1")));
-                Assert.Equal(On, Unit.Led(Unit.Find<PictureBox>(unit.Status, "exIn_led6")));
+                Assert.Equal(Unit.Lit, Unit.Led(Unit.Find<PictureBox>(unit.Status, "exIn_led1")));
+                Assert.Equal(Unit.Lit, Unit.Led(Unit.Find<PictureBox>(unit.Status, "exIn_led6")));
                 Assert.Null(Unit.Find<PictureBox>(unit.Status, "exIn_led0").Image);
             }
         }

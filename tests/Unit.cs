@@ -17,6 +17,9 @@ namespace AlroTec.Tests
     /// </summary>
     sealed class Unit : IDisposable
     {
+        /// <summary>The placeholder LED colours: off, on (green) and tripped (red).</summary>
+        public static readonly Color Unlit = Color.FromArgb(192, 192, 192), Lit = Color.FromArgb(0, 255, 0), Tripped = Color.FromArgb(255, 0, 0);
+
         public readonly Form1 Main;
 
         /// <summary>
