@@ -364,6 +364,7 @@ namespace AlroTec
             {
                 tblBT.SetCellPosition(place(tblBT, new Label { Text = "Knapp " + i, AutoSize = true }, "lblBT" + i), new TableLayoutPanelCellPosition(0, i - 1));
                 ComboBox cmb = combo(tblBT, "cmbBT" + i, actionItems, 0, 0);
+                cmb.SelectedIndex = 0;
                 tblBT.SetCellPosition(cmb, new TableLayoutPanelCellPosition(1, i - 1));
                 cmb.SelectedIndexChanged += update_bluetooth_active_buttons;
                 PictureBox pb = place(tblBT, new PictureBox(), "pbBT" + i);

@@ -396,7 +396,7 @@ namespace AlroTec
                 if (hc != null)
                     advSettings.HC_Data = hc;
                 byte[] bt = transfer(CMD_READ_BLOCK, BLOCK_BT);
-                if (bt != null)
+                if (bt != null && hwFamily > 10)   // SCR-10 has no Bluetooth page to enable.
                     advSettings.BTData = bt;
                 byte[] buttons = transfer(CMD_READ_BLOCK, BLOCK_BT_BUTTONS);
                 if (buttons != null && buttons[1] == REPLY_OK)
