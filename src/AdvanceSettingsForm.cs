@@ -1272,31 +1272,7 @@ namespace AlroTec
                 hc_real_index_order[i] = 0;
             }
 
-            // Each output's boxes list NA plus the active keys. A chosen key that is still active
-            // stays selected, otherwise NA is selected.
-            for (int i = 1; i <= 8; i++)
-            {
-                for (int j = 1; j <= 3; j++)
-                {
-                    ComboBox CB = this.Controls.Find("cmbUT" + i + "HC0" + j, true).OfType<ComboBox>().FirstOrDefault();
-                    if (CB == null)
-                        continue;
-
-                    CB.Items.Clear();
-                    CB.Items.Add("NA");
-                    for (int k = 1; k < count; k++)
-                    {
-                        CB.Items.Add("Knapp " + hc_real_index_order[k]);
-                    }
-
-                    CB.SelectedIndex = 0;
-                    for (int k = 1; k < count; k++)
-                    {
-                        if (hc_linked_outputs[i - 1, j - 1] != 0 && hc_real_index_order[k] == hc_linked_outputs[i - 1, j - 1])
-                            CB.SelectedIndex = k;
-                    }
-                }
-            }
+            fill_output_lists("HC0", hc_real_index_order, count, hc_linked_outputs);
 
             if (myParent != null)
             {
@@ -1341,13 +1317,22 @@ namespace AlroTec
                 bt_real_index_order[i] = 0;
             }
 
-            // Each output's boxes list NA plus the active buttons, keeping a chosen button that is
-            // still active.
+            fill_output_lists("BT", bt_real_index_order, count, bt_linked_outputs);
+
+            if (myParent != null)
+            {
+                myParent.settingsHaveChanged();
+            }
+        }
+        // Each output's boxes cmbUT{n}{kind}{j} list NA plus the active keys or buttons in order. A
+        // chosen one that is still active stays selected, otherwise NA is selected.
+        void fill_output_lists(string kind, byte[] order, int count, byte[,] chosen)
+        {
             for (int i = 1; i <= 8; i++)
             {
                 for (int j = 1; j <= 3; j++)
                 {
-                    ComboBox CB = this.Controls.Find("cmbUT" + i + "BT" + j, true).OfType<ComboBox>().FirstOrDefault();
+                    ComboBox CB = this.Controls.Find("cmbUT" + i + kind + j, true).OfType<ComboBox>().FirstOrDefault();
                     if (CB == null)
                         continue;
 
@@ -1355,21 +1340,16 @@ namespace AlroTec
                     CB.Items.Add("NA");
                     for (int k = 1; k < count; k++)
                     {
-                        CB.Items.Add("Knapp " + bt_real_index_order[k]);
+                        CB.Items.Add("Knapp " + order[k]);
                     }
 
                     CB.SelectedIndex = 0;
                     for (int k = 1; k < count; k++)
                     {
-                        if (bt_linked_outputs[i - 1, j - 1] != 0 && bt_real_index_order[k] == bt_linked_outputs[i - 1, j - 1])
+                        if (chosen[i - 1, j - 1] != 0 && order[k] == chosen[i - 1, j - 1])
                             CB.SelectedIndex = k;
                     }
                 }
-            }
-
-            if (myParent != null)
-            {
-                myParent.settingsHaveChanged();
             }
         }
         // The button number of a Bluetooth list item ("Knapp 3" gives 3); NA or none gives 0.
