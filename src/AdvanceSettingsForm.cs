@@ -657,22 +657,20 @@ namespace AlroTec
         {
             get
             {
-                // The name is written from offset 0 and the PIN from offset 8, so a name longer
-                // than 8 bytes would be overwritten by the PIN bytes and can run past the 12-byte
-                // buffer. Characters outside ASCII take more than one UTF-8 byte, so Text.Length
-                // can be smaller than the byte count written.
-                System.Text.Encoding.UTF8.GetBytes(tbBTName.Text, 0, tbBTName.Text.Length, btData, 0);
+                // The name takes at most 8 bytes and the PIN at most 4, in whole characters.
+                int charsUsed, nameBytes, pinBytes;
+                bool completed;
+                System.Text.Encoding.UTF8.GetEncoder().Convert(tbBTName.Text.ToCharArray(), 0, tbBTName.Text.Length, btData, 0, 8, true, out charsUsed, out nameBytes, out completed);
 
                 // add zero-termination:
-                if (tbBTName.Text.Length < 8)
+                if (nameBytes < 8)
                 {
-                    btData[tbBTName.Text.Length] = 0;
+                    btData[nameBytes] = 0;
                 }
 
-                // The PIN starts at byte 8, so only 4 bytes fit in the 12-byte buffer. Bytes from
-                // a longer earlier name or PIN are not cleared, because the same array is reused
-                // on every get.
-                System.Text.Encoding.UTF8.GetBytes(tbBTPin.Text, 0, tbBTPin.Text.Length, btData, 8);
+                // The same array is reused on every get, so a shorter PIN must not keep earlier bytes.
+                Array.Clear(btData, 8, 4);
+                System.Text.Encoding.UTF8.GetEncoder().Convert(tbBTPin.Text.ToCharArray(), 0, tbBTPin.Text.Length, btData, 8, 4, true, out charsUsed, out pinBytes, out completed);
 
                 return btData;
             }

@@ -88,7 +88,8 @@ namespace AlroTec
         squareRect.Height = e.Bounds.Height - 5;
 
         // Draw a rectangle filled with the actual color.
-        e.Graphics.FillRectangle(new SolidBrush(info.Color), squareRect);
+        using (SolidBrush swatchBrush = new SolidBrush(info.Color))
+          e.Graphics.FillRectangle(swatchBrush, squareRect);
 
         // Put a border around the square we just drew.
         e.Graphics.DrawRectangle(SystemPens.WindowText, squareRect);
@@ -111,7 +112,7 @@ namespace AlroTec
         }
 
         // Draw the text next to our colored square
-        e.Graphics.DrawString(info.Text, Font, textBrush, e.Bounds.X + squareRect.X + squareRect.Width + 2, e.Bounds.Y + (e.Bounds.Height - Font.Height) / 2);
+        e.Graphics.DrawString(info.Text, Font, textBrush, squareRect.X + squareRect.Width + 2, e.Bounds.Y + (e.Bounds.Height - Font.Height) / 2);
 
         // Draw the focus rectangle around the item unless the item state
         // says no focus rectangle should be shown.

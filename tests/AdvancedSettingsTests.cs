@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using AlroTec;
 using Xunit;
@@ -133,6 +134,22 @@ namespace AlroTec.Tests
                 }
                 Assert.Equal("Knapp 5", Unit.Combo(advanced, "cmbUT1BT1").Text);
                 Assert.Equal("Knapp 2", Unit.Combo(advanced, "cmbUT8BT3").Text);
+            }
+        }
+
+        [Fact]
+        public void Bluetooth_NameAndPinKeepToTheirBytes()
+        {
+            using (var unit = new Unit())
+            {
+                var advanced = Open(unit);
+                TextBox name = Unit.Find<TextBox>(advanced, "tbBTName"), pin = Unit.Find<TextBox>(advanced, "tbBTPin");
+                name.Text = "åäöåäöåä";
+                pin.Text = "4711";
+                Assert.Equal(Encoding.UTF8.GetBytes("åäöå4711"), advanced.BTData);
+                name.Text = "Båt ö";
+                pin.Text = "12";
+                Assert.Equal(Encoding.UTF8.GetBytes("Båt ö\0" + "12\0\0"), advanced.BTData);
             }
         }
 
