@@ -248,7 +248,7 @@ namespace AlroTec
         {
             byte[] request = new byte[1 + BLOCK_SIZE];
             request[0] = block;
-            Array.Copy(data, 0, request, 1, Math.Min(data.Length, (int)BLOCK_SIZE));
+            Array.Copy(data, 0, request, 1, Math.Min(data.Length, BLOCK_SIZE));
             byte[] reply = transfer(CMD_WRITE_BLOCK, request);
             return reply != null && reply[1] == REPLY_OK;
         }

@@ -271,9 +271,9 @@ namespace AlroTec
                 // any list entry; lower licences report fType, which only follows the first three
                 // entries.
                 if (license >= 2)
-                    return (byte)advFunction;
+                    return advFunction;
                 else
-                    return (byte)fType;
+                    return fType;
             }
             set
             {
@@ -313,7 +313,7 @@ namespace AlroTec
 
         public byte[] exInputs
         {
-            get { return (byte[])ex_Inputs; }
+            get { return ex_Inputs; }
             set
             {
                 try
@@ -331,7 +331,7 @@ namespace AlroTec
 
         public bool[] inv_exInputs
         {
-            get { return (bool[])invExInputs; }
+            get { return invExInputs; }
             set
             {
                 try
@@ -396,16 +396,16 @@ namespace AlroTec
 
         public uint[] timersValue
         {
-            get { return (uint[])timers; }
+            get { return timers; }
             set
             {
                 try
                 {
-                    timers[0] = (uint)value[0];
+                    timers[0] = value[0];
                     nudHr1.Value = (value[0] / 3600);
                     nudMin1.Value = ((value[0] % 3600) / 60);
                     nudSec1.Value = ((value[0] % 3600) % 60);
-                    timers[1] = (uint)value[1];
+                    timers[1] = value[1];
                     nudHr2.Value = (value[1] / 3600);
                     nudMin2.Value = ((value[1] % 3600) / 60);
                     nudSec2.Value = ((value[1] % 3600) % 60);
@@ -444,11 +444,10 @@ namespace AlroTec
                 
                 // Turning test mode off routes through the click handler; with TEST_MODE_ENABLED
                 // false it can only switch the output off, and only if it is on.
-                object junk = new object();
                 TEST_MODE_ENABLED = value;
                 if (!TEST_MODE_ENABLED)
                 {
-                    this.btn_switch_Click(junk, EventArgs.Empty);
+                    this.btn_switch_Click(this, EventArgs.Empty);
                 }
             }
         }
@@ -629,8 +628,8 @@ namespace AlroTec
         {
             // Hours, minutes and seconds fold into seconds, for example 1 h 2 min 5 s gives 3600 +
             // 120 + 5 = 3725.
-            timers[0] = (uint)(((uint)nudHr1.Value) * 3600) + (uint)(((uint)nudMin1.Value) * 60) + (uint)(nudSec1.Value);
-            timers[1] = (uint)(((uint)nudHr2.Value) * 3600) + (uint)(((uint)nudMin2.Value) * 60) + (uint)(nudSec2.Value);
+            timers[0] = (uint)nudHr1.Value * 3600 + (uint)nudMin1.Value * 60 + (uint)nudSec1.Value;
+            timers[1] = (uint)nudHr2.Value * 3600 + (uint)nudMin2.Value * 60 + (uint)nudSec2.Value;
             if (myParent != null)
                 myParent.settingsHaveChanged();
         }
@@ -639,8 +638,8 @@ namespace AlroTec
         {
             // Whole seconds plus 125 ms steps, for example 2 s with index 5 gives 2000 + 625 =
             // 2625 ms.
-            timers[0] = (uint)((uint)(nudPT1.Value * 1000) + (uint)(cmbMSec1.SelectedIndex * 125));
-            timers[1] = (uint)((uint)(nudPT2.Value * 1000) + (uint)(cmbMSec2.SelectedIndex * 125));
+            timers[0] = (uint)(nudPT1.Value * 1000) + (uint)(cmbMSec1.SelectedIndex * 125);
+            timers[1] = (uint)(nudPT2.Value * 1000) + (uint)(cmbMSec2.SelectedIndex * 125);
             if (myParent != null)
                 myParent.settingsHaveChanged();
         }
@@ -724,10 +723,8 @@ namespace AlroTec
 
         protected override void WndProc(ref Message m)
         {
-            int nMsg = m.Msg;
-
             // Defaults are set before base processing handles WM_CREATE.
-            if (nMsg == WM_CREATE)
+            if (m.Msg == WM_CREATE)
             {
                 Dlg_OnCreate(ref m);
             }

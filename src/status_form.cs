@@ -63,7 +63,7 @@ namespace AlroTec
         public delegate void SetDigMeterValueDelegate(LBDigitalMeter digMeter, int value);
         public void SetDigMeterValue(LBDigitalMeter digMeter, int value)
         {
-            digMeter.Value = (double)value;
+            digMeter.Value = value;
         }
         #endregion
 
@@ -314,8 +314,7 @@ namespace AlroTec
                 // setter. Names of 30 or more characters come back cut to their first 29.
                 if (tbUnitID.Text.Length >= 30)
                 {
-                    string unitIDString = tbUnitID.Text.Remove(29);     //Removes the last char
-                    return unitIDString;       
+                    return tbUnitID.Text.Remove(29);     //Removes the last char
                 }
                 else 
                     return tbUnitID.Text;
@@ -334,7 +333,7 @@ namespace AlroTec
             { 
                 // adjustForm has to run after FAMILY_ID is stored, because it reads it. Setup sets
                 // FAMILY_ID without calling adjustForm.
-                FAMILY_ID = (int)value;
+                FAMILY_ID = value;
                 adjustForm();
             }
         }
