@@ -453,14 +453,14 @@ namespace AlroTec
         {
             InitializeComponent();
 
-                for (int i = 0; i < 24; i++)
+                for (int i = 0; i < slowFuseData.Length; i++)
                 {
                     slowFuseData[i] = 0;
                 }
 
                 updateFuseData();
 
-                for (byte i = 0; i < 15; i++)
+                for (byte i = 0; i < cmbHC_Colors.Length; i++)
                 {
                     cmbHC_Colors[i] = new ColorPicker();
                     cmbHC_Colors[i].BackColor = System.Drawing.Color.White;
@@ -577,17 +577,17 @@ namespace AlroTec
 
                 for (int i = 1; i <= 8; i++)
                 {
-                    GroupBox GB_LED = this.Controls.Find("grpLEDUT" + i, true).OfType<GroupBox>().FirstOrDefault();
-                    if (GB_LED != null)
-                        GB_LED.Visible = false;
+                    GroupBox GB = this.Controls.Find("grpLEDUT" + i, true).OfType<GroupBox>().FirstOrDefault();
+                    if (GB != null)
+                        GB.Visible = false;
 
-                    GB_LED = this.Controls.Find("grpBTinputs" + i, true).OfType<GroupBox>().FirstOrDefault();
-                    if (GB_LED != null)
-                        GB_LED.Visible = false;
+                    GB = this.Controls.Find("grpBTinputs" + i, true).OfType<GroupBox>().FirstOrDefault();
+                    if (GB != null)
+                        GB.Visible = false;
 
-                    GB_LED = this.Controls.Find("grpHCinputs" + i, true).OfType<GroupBox>().FirstOrDefault();
-                    if (GB_LED != null)
-                        GB_LED.Visible = false;
+                    GB = this.Controls.Find("grpHCinputs" + i, true).OfType<GroupBox>().FirstOrDefault();
+                    if (GB != null)
+                        GB.Visible = false;
 
                     if (i == 6)
                     {
@@ -619,17 +619,17 @@ namespace AlroTec
 
                 for (int i = 1; i <= 8; i++)
                 {
-                    GroupBox GB_LED = this.Controls.Find("grpLEDUT" + i, true).OfType<GroupBox>().FirstOrDefault();
-                    if (GB_LED != null)
-                        GB_LED.Visible = myParent.onBoardLEDS;
+                    GroupBox GB = this.Controls.Find("grpLEDUT" + i, true).OfType<GroupBox>().FirstOrDefault();
+                    if (GB != null)
+                        GB.Visible = myParent.onBoardLEDS;
 
-                    GB_LED = this.Controls.Find("grpBTinputs" + i, true).OfType<GroupBox>().FirstOrDefault();
-                    if (GB_LED != null)
-                        GB_LED.Visible = myParent.onBoardBT;
+                    GB = this.Controls.Find("grpBTinputs" + i, true).OfType<GroupBox>().FirstOrDefault();
+                    if (GB != null)
+                        GB.Visible = myParent.onBoardBT;
 
-                    GB_LED = this.Controls.Find("grpHCinputs" + i, true).OfType<GroupBox>().FirstOrDefault();
-                    if (GB_LED != null)
-                        GB_LED.Visible = myParent.onBoardCAN;
+                    GB = this.Controls.Find("grpHCinputs" + i, true).OfType<GroupBox>().FirstOrDefault();
+                    if (GB != null)
+                        GB.Visible = myParent.onBoardCAN;
 
                     if (i == 6)
                     {
@@ -851,7 +851,7 @@ namespace AlroTec
 
                 // Colours are read from bytes 4 to 18, so value needs at least 19 bytes. A colour
                 // index beyond the list keeps the current colour.
-                for (int i = 0; i <= 14; i++)
+                for (int i = 0; i < cmbHC_Colors.Length; i++)
                 {
                     if (value[i + 4] < cmbHC_Colors[i].Items.Count)
                         cmbHC_Colors[i].SelectedIndex = value[i + 4];
@@ -869,7 +869,7 @@ namespace AlroTec
             {
                 // Exactly the first 24 bytes are copied; a shorter array throws and longer data is
                 // ignored.
-                for (int i = 0; i <= 23; i++)
+                for (int i = 0; i < slowFuseData.Length; i++)
                 {
                     slowFuseData[i] = value[i];
                 }
@@ -1201,7 +1201,7 @@ namespace AlroTec
         void handcontroller_initial_comboboxes_status()
         {
             // Every output's key boxes start with only NA, and no key is in use.
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < hc_real_index_order.Length; i++)
             {
                 hc_real_index_order[i] = 0;
             }
@@ -1265,7 +1265,7 @@ namespace AlroTec
                     count++;
                 }
             }
-            for (int i = count; i < 16; i++)
+            for (int i = count; i < hc_real_index_order.Length; i++)
             {
                 hc_real_index_order[i] = 0;
             }
@@ -1310,7 +1310,7 @@ namespace AlroTec
                     count++;
                 }
             }
-            for (int i = count; i < 9; i++)
+            for (int i = count; i < bt_real_index_order.Length; i++)
             {
                 bt_real_index_order[i] = 0;
             }
